@@ -1,0 +1,1 @@
+<%@ Application Inherits="GridOnEditDropDownDependency.MvcApplication" Language="C#" %>
