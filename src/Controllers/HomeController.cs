@@ -36,9 +36,13 @@ namespace GridOnEditDropDownDependency.Controllers
         [GridAction]
         public ActionResult UpdateUser(User userToUpdate)
         {
-            // Finds the stored user by LoginName and overwrites its fields from the posted values
-            // in place; First throws if no user has that name.
-            TryUpdateModel(users.First(u => u.LoginName == userToUpdate.LoginName));
+            // Finds the stored user by LoginName and, when the posted values are valid, overwrites its
+            // fields from them in place; First throws if no user has that name.
+            var user = users.First(u => u.LoginName == userToUpdate.LoginName);
+            if (ModelState.IsValid)
+            {
+                TryUpdateModel(user);
+            }
             return View(new GridModel(users));
         }
 
